@@ -401,4 +401,12 @@ namespace Quanevio.User
         /// <value>The number of KPIs for the user.</value>
         public long? KPIs { get; set; }
   }
+
+    /// <summary>
+    /// The user that a gift came from.
+    /// </summary>
+    public class UserSummaryDto
+    {
+        public string Id { get; set; }
+    }
 }
