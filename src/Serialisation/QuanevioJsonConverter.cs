@@ -32,7 +32,7 @@ namespace Quanevio.Serialisation
                 // objectType must be generic, such as IList<X>. Its first type argument is the
                 // element type.
                 var arrayType = objectType.GenericTypeArguments[0];
-                var mambolist = (IList) Activator.CreateInstance(typeof (List<>).MakeGenericType(arrayType));
+                var list = (IList) Activator.CreateInstance(typeof (List<>).MakeGenericType(arrayType));
                 // The first Read moves onto the first element. For an empty array it lands
                 // straight on EndArray and the list stays empty.
                 if (reader.Read()) 
@@ -40,13 +40,13 @@ namespace Quanevio.Serialisation
                     while (reader.TokenType != JsonToken.EndArray)
                     {
                         var itemObject = ReadJson(reader, arrayType, null, serializer);
-                        mambolist.Add(itemObject);
+                        list.Add(itemObject);
                         // Each element read stops on the element's last token, so this Read
                         // advances to the next element or to EndArray.
                         reader.Read();
                     }
                 }
-                return mambolist;
+                return list;
             }
 
             if (reader.TokenType == JsonToken.StartObject)
